@@ -1,10 +1,7 @@
 using UnityEngine;
 using DG.Tweening;
-using DG.Tweening.Core.Easing;
 using UnityEngine.UI;
-using DG.Tweening.Core;
 using UnityEngine.SceneManagement;
-using DG.Tweening.Core.Enums;
 using System.Collections.Generic;
 
 public class Dollmachine : MonoBehaviour

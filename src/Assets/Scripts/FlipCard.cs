@@ -1,4 +1,3 @@
-using Michsky.UI.ModernUIPack;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;

@@ -12,7 +12,7 @@ public class AllLockCon : MonoBehaviour {
     public void ReFreshLock() {
         foreach (Transform a in transform) {
             if (a.name == "evalute") {
-                if (PlayerPrefs.GetInt("Evalute") == 1) {
+                if (PlayerPrefs.GetInt("isEvalute") == 1) {
                     a.gameObject.SetActive(false);
                 }
             }

@@ -32,7 +32,7 @@ public class UI_Greencar : MonoBehaviour {
 
     void OnPurchaseSuccess(string iapid) {
         gameObject.SetActive(false);
-        Lock.instance.RefreshLock();
+        AllLockCon.instance.ReFreshLock();
         Destroy(gameObject);
     }
 

@@ -32,7 +32,7 @@ public class UI_Redcar : MonoBehaviour {
 
     void OnPurchaseSuccess(string iapid) {
         gameObject.SetActive(false);
-        Lock.instance.RefreshLock();
+        AllLockCon.instance.ReFreshLock();
         Destroy(gameObject);
     }
 

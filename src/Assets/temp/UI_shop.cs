@@ -45,14 +45,14 @@ public class UI_shop : MonoBehaviour {
 
     void OnPurchaseSuccess(string iapid) {
         gameObject.SetActive(false);
-        Lock.instance.RefreshLock();
+        AllLockCon.instance.ReFreshLock();
         Destroy(gameObject);
     }
 
     void OnResoreSuccess(string[] iapIds) {
         Debug.Log("----------------------------RestoreSucceed!!");
         gameObject.SetActive(false);
-        Lock.instance.RefreshLock();
+        AllLockCon.instance.ReFreshLock();
         Destroy(gameObject);
     }
 

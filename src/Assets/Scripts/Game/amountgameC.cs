@@ -2,7 +2,6 @@ using UnityEngine;
 using DG.Tweening;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using DG.Tweening.Plugins.Options;
 using UnityEngine.SceneManagement;
 
 public class amountgameC : MonoBehaviour

@@ -4,8 +4,6 @@ using UnityEngine.UI;
 using System.IO.IsolatedStorage;
 using System.Text;
 using System.IO.Compression;
-using Gravitons.UI.Modal;
-using Michsky.UI.ModernUIPack;
 using UnityEngine.SceneManagement;
 
 public class PutToy : MonoBehaviour {
@@ -213,6 +211,7 @@ public class PutToy : MonoBehaviour {
             targetTrans.GetComponent<Image>().SetNativeSize();
             targetTrans.Find("icon").GetComponent<Image>().sprite = drag.GetComponent<Image>().sprite;
             targetTrans.Find("icon").GetComponent<Image>().SetNativeSize();
+            targetTrans.GetComponent<Toy>().id = drag.GetComponent<Toy>().id;
 
             // 记住并保存这次拖动的结果
             string key = "Toy" + drag.GetComponent<Toy>().id;
@@ -257,6 +256,7 @@ public class PutToy : MonoBehaviour {
             targetTrans.gameObject.SetActive(true);
             targetTrans.GetComponent<Image>().sprite = drag.GetComponent<Image>().sprite;
             targetTrans.GetComponent<Image>().SetNativeSize();
+            targetTrans.GetComponent<Toy>().id = drag.GetComponent<Toy>().id;
 
             // 记住并保存这次拖动的结果
             string key = "Toy" + drag.GetComponent<Toy>().id;

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class OpenWebPage
+{
+    private const string GooglePlayURL = "https://play.google.com/store/apps/details?id=";
+
+    private static OpenWebPage _instance;
+    public static OpenWebPage instance
+    {
+        get
+        {
+            if (_instance == null)
+            {
+                _instance = new OpenWebPage();
+            }
+            return _instance;
+        }
+    }
+
+    public void OpenPage(string url)
+    {
+        Application.OpenURL(url);
+    }
+
+    public void OpenEvaluationAppstore()
+    {
+        Application.OpenURL(GooglePlayURL + Application.identifier);
+    }
+}

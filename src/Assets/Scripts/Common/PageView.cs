@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PageView : MonoBehaviour
+{
+    public RectTransform content;
+}

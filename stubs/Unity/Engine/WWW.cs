@@ -1,0 +1,49 @@
+// Stand-in for Unity's WWW (UnityEngine): an HTTP GET through HttpClient (which takes the proxy from http_proxy); a coroutine that yields it waits until it is done.
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+    public class WWW : IDisposable
+    {
+        static HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+        Task task;
+        byte[] m_Bytes = new byte[0];
+        string m_Error;
+        Dictionary<string, string> headers = new Dictionary<string, string>();
+
+        public WWW(string url) { task = Task.Run(() => Get(url)); }
+
+        async Task Get(string url)
+        {
+            try
+            {
+                using (HttpResponseMessage r = await client.GetAsync(url))
+                {
+                    m_Bytes = await r.Content.ReadAsByteArrayAsync();
+                    headers["STATUS"] = "HTTP/" + r.Version + " " + (int)r.StatusCode + " " + r.ReasonPhrase;
+                    foreach (KeyValuePair<string, IEnumerable<string>> h in r.Headers) headers[h.Key.ToUpperInvariant()] = string.Join(", ", h.Value);
+                    foreach (KeyValuePair<string, IEnumerable<string>> h in r.Content.Headers) headers[h.Key.ToUpperInvariant()] = string.Join(", ", h.Value);
+                    if (!r.IsSuccessStatusCode) m_Error = (int)r.StatusCode + " " + r.ReasonPhrase;
+                }
+            }
+            catch (Exception e)
+            {
+                m_Error = e.InnerException != null ? e.InnerException.Message : e.Message;
+            }
+        }
+
+        internal void Wait() { task.Wait(); }
+
+        public bool isDone { get { return task.IsCompleted; } }
+        public byte[] bytes { get { Wait(); return m_Bytes; } }
+        public string text { get { Wait(); return Encoding.UTF8.GetString(m_Bytes); } }
+        public string error { get { Wait(); return m_Error; } }
+        public Dictionary<string, string> responseHeaders { get { Wait(); return headers; } }
+
+        public void Dispose() { }
+    }
+}
