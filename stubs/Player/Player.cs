@@ -123,7 +123,7 @@ public static class Player
         Transform found = null;
         foreach (Transform r in PlayerLoop.roots)
         {
-            if (r.name != parts[0] || !r.gameObject.activeSelf) continue;
+            if (r.name != parts[0] || !(r.gameObject.activeSelf || r.gameObject.dontDestroy)) continue;
             Transform t = parts.Length == 1 ? r : r.Find(parts[1]);
             if (t != null && (found == null || t.gameObject.activeInHierarchy)) found = t;
             if (found != null && found.gameObject.activeInHierarchy) break;

@@ -27,6 +27,7 @@ public class DollMachineTests
         Assert.True(Play.Until("Start", 10));
         Play.Run("tap Canvas/Rect/Content/btn_doll");
         Assert.True(Play.Until("Dollmachine", 2));
+        Play.Run("wait 0.5");
     }
 
     static void PayAll()
@@ -45,6 +46,7 @@ public class DollMachineTests
         Enter();
         Play.Run("tap Canvas/btn_basket");
         Assert.True(Play.Until("PutToy", 2));
+        Play.Run("wait 0.5");
     }
 
     static string ButtonSprite()
@@ -116,6 +118,7 @@ public class DollMachineTests
         CatchBear();
         Play.Run("tap Canvas/btn_basket");
         Assert.True(Play.Until("PutToy", 2));
+        Play.Run("wait 0.5");
         Transform icon = Player.Find(Slot0);
         Vector3 home = icon.position;
 
@@ -141,5 +144,6 @@ public class DollMachineTests
         Assert.False(Shown(Slot0));
         Play.Run("tap Canvas/btn_back");
         Assert.True(Play.Until("Dollmachine", 2));
+        Play.Run("wait 0.5");
     }
 }

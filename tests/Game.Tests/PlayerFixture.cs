@@ -16,6 +16,7 @@ public static class Play
     {
         string dir = Path.Combine(Path.GetTempPath(), "kidsgame-test-" + Guid.NewGuid().ToString("N"));
         Environment.SetEnvironmentVariable("GAME_DATA", dir);
+        IapManager.instance.ClearForTest();
         Restart();
     }
 

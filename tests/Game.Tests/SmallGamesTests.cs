@@ -83,7 +83,7 @@ public class SmallGamesTests
             Transform wrong = Find("chooseUI").Cast<Transform>().First(t => t.Find("num").GetComponent<Text>().text != count + "");
             Vector2 home = wrong.GetComponent<RectTransform>().anchoredPosition;
             Play.Run("drag Canvas/chooseUI/" + wrong.name + " Canvas/main/" + g + "/pos\nwait 0.2");
-            Assert.Equal(Find("chooseUI"), wrong.parent);
+            Assert.Same(Find("chooseUI"), wrong.parent);
             Assert.Equal(home, wrong.GetComponent<RectTransform>().anchoredPosition);
             Transform right = Find("chooseUI").Cast<Transform>().First(t => t.Find("num").GetComponent<Text>().text == count + "");
             Play.Run("drag Canvas/chooseUI/" + right.name + " Canvas/main/" + g + "/pos\nwait 0.7");
@@ -141,10 +141,10 @@ public class SmallGamesTests
         string side = round.Find("bg_left/" + want) != null ? "bg_left" : "bg_right";
         Play.Run("tap Canvas/game/sizegame/" + (side == "bg_left" ? "bg_right" : "bg_left") + "/" + (want == "big" ? "small" : "big") + "\nwait 0.5");
         Assert.Equal(0, Gold());
-        Assert.Equal(round, Find("game/sizegame"));
+        Assert.Same(round, Find("game/sizegame"));
         Play.Run("tap Canvas/game/sizegame/" + side + "/" + want + "\nwait 1.5");
         Assert.Equal(1, Gold());
-        Assert.NotEqual(round, Find("game/sizegame"));
+        Assert.NotSame(round, Find("game/sizegame"));
         Assert.Equal(1, Find("game").childCount);
     }
 

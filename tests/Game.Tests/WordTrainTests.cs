@@ -53,19 +53,17 @@ public class WordTrainTests
             Assert.Equal(gold + 1, GameData.instance.GetGoldNum());
             Play.Run("wait 16");
             Assert.True(Find("Canvas/choosegame").gameObject.activeSelf);
-            Play.Run("show Canvas"); System.IO.File.WriteAllText("/tmp/more-word-out.txt", Play.Output);
             Play.Run("tap Canvas/choosegame/btn_back");
             Assert.True(Play.Until("Start", 1));
         }
         finally
         {
-            Play.Run("show Canvas"); System.IO.File.WriteAllText("/tmp/more-word-out.txt", Play.Output);
             IapManager.instance.ClearForTest();
         }
     }
 
     [Fact]
-    public void ALetterOnTheWrongCarOrOffTheTrainGoesBack()
+    public void ALetterOnTheWrongCarOrOffTheTrainGoesBackAndBackShowsTheChoosePanel()
     {
         try
         {
@@ -77,10 +75,11 @@ public class WordTrainTests
             Assert.Equal(1, Find(o).GetComponent<Image>().color.a);
             Play.Run("drag " + Letter('f') + " " + Game + "train/letters/0letterf\nwait 1");
             Assert.Equal(1, CarLetterAlpha(0, "fox"));
+            Play.Run("tap Canvas/btn_back");
+            Assert.True(Find("Canvas/choosegame").gameObject.activeSelf);
         }
         finally
         {
-            Play.Run("show Canvas"); System.IO.File.WriteAllText("/tmp/more-word-out.txt", Play.Output);
             IapManager.instance.ClearForTest();
         }
     }

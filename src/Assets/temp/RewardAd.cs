@@ -17,7 +17,7 @@ public class RewardAD : MonoBehaviour {
     public void ADBtnClick(Button button) {
         AudioPlayer.Instance.PlayUIButtonSound();
         ADManager.instance.showRewardAd("free");
-        Destroy(gameObject);
+        gameObject.SetActive(false);
     }
 
     public void SetUnlock() {

@@ -14,7 +14,7 @@ public static class LevelSelectScene
         Kit.Image(canvas, "bg", 0, 0, 1920, 1080);
         RectTransform scroll = Kit.Node(canvas, "ScrollView", 0, -40, 1920, 800);
         RectTransform container = Kit.Node(scroll, "Container", 0, 0, 1920, 800);
-        RectTransform grid = Kit.Node(container, "Grid", 0, 0, 1920 + 600 * (Names.Length - 1), 700);
+        RectTransform grid = Kit.Node(container, "Grid", 0, 0, 1920 + 600 * (Names.Length - 1), 800);
         ScrollRect scrollRect = scroll.gameObject.AddComponent<ScrollRect>();
         scrollRect.content = grid;
         scrollRect.vertical = false;

@@ -13,7 +13,7 @@ static class StartScene
 
         Image rect = Kit.Image(canvas, "Rect", 0, 0, 1920, 1080);
         rect.color = new Color(0.6f, 0.85f, 1);
-        RectTransform content = Kit.Node(rect.transform, "Content", 0, 0, 1920, 1080);
+        RectTransform content = Kit.Node(rect.transform, "Content", 0, 0, 2400, 1080);
         ScrollRect scroll = rect.gameObject.AddComponent<ScrollRect>();
         scroll.content = content;
         scroll.vertical = false;

@@ -11,6 +11,7 @@ namespace UnityEngine
     {
         internal static Object Clone(Object original, Transform parent, bool place, Vector3 pos, Quaternion rot)
         {
+            if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject src = original as GameObject ?? ((Component)original).gameObject;
             Dictionary<Object, Object> map = new Dictionary<Object, Object>();
             GameObject g = Copy(src, map);

@@ -32,6 +32,14 @@ namespace UnityEngine
             {
                 foreach (Transform r in roots.ToArray()) DestroyNow(r.go);
             }
+            foreach (Transform r in roots)
+            {
+                foreach (Transform t in r.go.GetComponentsInChildren<Transform>(true))
+                {
+                    t.go.destroyed = true;
+                    foreach (Component c in t.go.comps) c.destroyed = true;
+                }
+            }
             roots.Clear();
             behaviours.Clear();
             coroutines.Clear();

@@ -1,6 +1,7 @@
-// Stand-in for Unity's WWW (UnityEngine): an HTTP GET through HttpClient (which takes the proxy from http_proxy); a coroutine that yields it waits until it is done.
+// Stand-in for Unity's WWW (UnityEngine): an HTTP GET through HttpClient, through the proxy that http_proxy names when it starts; a coroutine that yields it waits until it is done.
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -9,15 +10,25 @@ namespace UnityEngine
 {
     public class WWW : IDisposable
     {
-        static HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
+        static Dictionary<string, HttpClient> clients = new Dictionary<string, HttpClient>();
         Task task;
         byte[] m_Bytes = new byte[0];
         string m_Error;
         Dictionary<string, string> headers = new Dictionary<string, string>();
 
-        public WWW(string url) { task = Task.Run(() => Get(url)); }
+        public WWW(string url)
+        {
+            string proxy = Environment.GetEnvironmentVariable("http_proxy") ?? Environment.GetEnvironmentVariable("HTTP_PROXY") ?? "";
+            HttpClient client;
+            if (!clients.TryGetValue(proxy, out client))
+            {
+                HttpClientHandler h = new HttpClientHandler { UseProxy = proxy != "", Proxy = proxy == "" ? null : new WebProxy(proxy) };
+                clients[proxy] = client = new HttpClient(h) { Timeout = TimeSpan.FromSeconds(30) };
+            }
+            task = Task.Run(() => Get(client, url));
+        }
 
-        async Task Get(string url)
+        async Task Get(HttpClient client, string url)
         {
             try
             {

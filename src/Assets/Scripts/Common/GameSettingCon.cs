@@ -25,7 +25,7 @@ public class GameSettingCon : MonoBehaviour {
         SetText("eye/txt_relaxtime", "Break Time");
         SetText("language/txt_language", "Language");
         foreach (Transform a in transform.Find("language/languages")) {
-            a.Find("mark").gameObject.SetActive(a.name == Localization.Instance.GetLanguage());
+            a.Find("mark").gameObject.SetActive(a.name == LanguageManager.instance.GetLanguageName());
         }
     }
 

@@ -1,0 +1,208 @@
+using System;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+// Locks, shop, parental gate, reward ad and rate us on the Start menu (issue 8), played through the player.
+public class LockShopTests
+{
+    const string Green = "Canvas/Rect/Content/car3/wordgame";
+    const string Red = "Canvas/Rect/Content/car4/puzzlegame";
+    const string Gate = "Canvas/ParentalGate/number/";
+
+    static void Boot(string switches)
+    {
+        Environment.SetEnvironmentVariable("IAP_SWITCHES", switches);
+        Play.Start();
+        Assert.True(Play.Until("Start", 3));
+    }
+
+    static bool Shown(string path)
+    {
+        Transform t = Player.Find(path);
+        return t != null && t.gameObject.activeInHierarchy;
+    }
+
+    static string Text(string path)
+    {
+        return Player.Find(path).GetComponent<Text>().text;
+    }
+
+    static void TypeYear(int year)
+    {
+        foreach (char c in year.ToString())
+        {
+            Play.Run("tap " + Gate + "btn_" + c);
+        }
+    }
+
+    [Theory]
+    [InlineData("pay_estimate,incentive_ad_2", "Canvas/GreenCarPage")]
+    [InlineData("incentive_ad_2", "Canvas/RewardPage")]
+    [InlineData("pay_estimate", "Canvas/ShopPage")]
+    [InlineData("", null)]
+    public void ALockBlocksItsGameAndShowsWhatTheSwitchesSay(string switches, string page)
+    {
+        try
+        {
+            Boot(switches);
+            Play.Run("tap " + Green + "\nwait 0.1");
+            Assert.Equal("Start", SceneManager.GetActiveScene().name);
+            if (page == null)
+            {
+                Assert.Contains("hint: 即将开放，敬请期待", Play.Output);
+                return;
+            }
+            Assert.True(Shown(page));
+            Play.Run("tap " + page + "/btn_quit\nwait 0.1");
+            Assert.False(Shown(page));
+            Play.Run("tap " + Red + "\nwait 0.1");
+            Assert.Equal("Start", SceneManager.GetActiveScene().name);
+            Assert.True(Shown(page == "Canvas/GreenCarPage" ? "Canvas/RedCarPage" : page));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("IAP_SWITCHES", null);
+        }
+    }
+
+    [Fact]
+    public void BuyingTheFullVersionHidesTheLocksNowAndAfterARestart()
+    {
+        try
+        {
+            Boot("pay_estimate,incentive_ad_2");
+            Play.Run("tap " + Red + "\nwait 0.1");
+            Assert.True(Shown("Canvas/RedCarPage"));
+            IapManager.instance.BuyForTest("IAPID_FULLVERSION");
+            Play.Run("wait 0.1");
+            Assert.False(Shown("Canvas/RedCarPage"));
+            Assert.False(Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
+            Assert.False(Shown("Canvas/Rect/Content/AllLockCon/lock_red"));
+            Assert.True(Shown("Canvas/Rect/Content/AllLockCon/evalute"));
+            Play.Run("tap " + Red);
+            Assert.True(Play.Until("puzzlegame", 0.5));
+
+            Play.Restart();
+            Assert.True(Play.Until("Start", 3));
+            Play.Run("tap " + Green);
+            Assert.True(Play.Until("chooseword", 0.5));
+        }
+        finally
+        {
+            IapManager.instance.ClearForTest();
+            Environment.SetEnvironmentVariable("IAP_SWITCHES", null);
+        }
+    }
+
+    [Fact]
+    public void ShopShowsItsTextsRestoresAndQuits()
+    {
+        try
+        {
+            Boot("");
+            Play.Run("tap Canvas/btn_shop\nwait 0.1");
+            Assert.Equal("Full version", Text("Canvas/ShopPage/txt_title"));
+            Assert.Equal("No Ads", Text("Canvas/ShopPage/txt_ad"));
+            Assert.Equal("Restore", Text("Canvas/ShopPage/btn_restore/Text"));
+            Assert.Equal("", Text("Canvas/ShopPage/btn_buy/txt_price"));
+            Play.Run("tap Canvas/ShopPage/btn_restore");
+            Assert.Contains("iap: restore", Play.Output);
+            Assert.True(Shown("Canvas/ShopPage"));
+            Play.Run("tap Canvas/ShopPage/btn_quit\nwait 0.1");
+            Assert.False(Shown("Canvas/ShopPage"));
+
+            IapManager.instance.BuyForTest("IAPID_FULLVERSION");
+            Assert.True(Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
+            Play.Run("tap Canvas/btn_shop\nwait 0.1\ntap Canvas/ShopPage/btn_restore\nwait 0.1");
+            Assert.False(Shown("Canvas/ShopPage"));
+            Assert.False(Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
+        }
+        finally
+        {
+            IapManager.instance.ClearForTest();
+        }
+    }
+
+    [Fact]
+    public void ParentalGateAgreesToABirthYear16To100YearsAgo()
+    {
+        int year = DateTime.Now.Year;
+        Boot("");
+        Play.Run("tap Canvas/btn_shop\nwait 0.1\ntap Canvas/ShopPage/btn_buy\nwait 0.1");
+        Assert.Equal("Are you a grown-up?", Text(Gate + "txt_msg1"));
+        TypeYear(12345);
+        Assert.Equal("1234", Text(Gate + "txt_date"));
+        Play.Run("tap " + Gate + "btn_delete");
+        Assert.Equal("123", Text(Gate + "txt_date"));
+        foreach (int age in new[] { 15, 101 })
+        {
+            Play.Run("tap " + Gate + "btn_delete\ntap " + Gate + "btn_delete\ntap " + Gate + "btn_delete\ntap " + Gate + "btn_delete");
+            TypeYear(year - age);
+            Play.Run("tap " + Gate + "btn_check");
+            Assert.Equal("", Text(Gate + "txt_date"));
+            Assert.True(Shown("Canvas/ParentalGate"));
+        }
+        Assert.Contains("clip: wrong", Play.Output);
+        TypeYear(year - 16);
+        Play.Run("tap " + Gate + "btn_check\nwait 0.1");
+        Assert.False(Shown("Canvas/ParentalGate"));
+        Play.Run("tap Canvas/ShopPage/btn_buy\nwait 0.1");
+        TypeYear(year - 100);
+        Play.Run("tap " + Gate + "btn_check\nwait 0.1");
+        Assert.False(Shown("Canvas/ParentalGate"));
+        Play.Run("tap Canvas/ShopPage/btn_buy\nwait 0.1\ntap " + Gate + "btn_quit\nwait 0.1");
+        Assert.False(Shown("Canvas/ParentalGate"));
+        Assert.True(Shown("Canvas/ShopPage"));
+    }
+
+    [Fact]
+    public void RewardAdOpensAllLocksForThisVisit()
+    {
+        try
+        {
+            Boot("incentive_ad_2");
+            Play.Run("tap " + Green + "\nwait 0.1\ntap Canvas/RewardPage/btn_ad\nwait 0.1");
+            Assert.Contains("ad: reward free", Play.Output);
+            Assert.False(Shown("Canvas/RewardPage"));
+            PluginManagerAD.Instance.RewardForTest();
+            Assert.False(Shown("Canvas/Rect/Content/AllLockCon"));
+            Play.Run("tap " + Green);
+            Assert.True(Play.Until("chooseword", 0.5));
+            Play.Restart();
+            Assert.True(Play.Until("Start", 3));
+            Assert.True(Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("IAP_SWITCHES", null);
+        }
+    }
+
+    static void RateAndComeBack(string button, int seconds)
+    {
+        Play.Run("tap " + button + "\nfocus off");
+        Thread.Sleep(seconds * 1000);
+        Play.Run("focus on\ntap Canvas/Rect/Content/car1/sizegame\nwait 0.5\ntap Canvas/btn_back");
+        Assert.True(Play.Until("Start", 1));
+        Play.Run("wait 0.1");
+    }
+
+    [Fact]
+    public void RatingAndComingBackAfterFiveSecondsOpensTheDollMachine()
+    {
+        Boot("");
+        RateAndComeBack("Canvas/btn_evalute", 0);
+        Assert.Contains("url: market://details?id=", Play.Output);
+        Assert.True(Shown("Canvas/Rect/Content/AllLockCon/evalute"));
+        Play.Run("tap Canvas/Rect/Content/btn_doll\nwait 0.1");
+        Assert.Equal("Start", SceneManager.GetActiveScene().name);
+
+        RateAndComeBack("Canvas/Rect/Content/AllLockCon/evalute", 6);
+        Assert.False(Shown("Canvas/Rect/Content/AllLockCon/evalute"));
+        Play.Run("tap Canvas/Rect/Content/btn_doll");
+        Assert.True(Play.Until("Dollmachine", 0.5));
+    }
+}
