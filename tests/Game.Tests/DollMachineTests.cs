@@ -54,22 +54,16 @@ public class DollMachineTests
         return Player.Find("Dollmachine/button").GetComponent<SpriteRenderer>().sprite.name;
     }
 
-    static bool Shown(string path)
-    {
-        Transform t = Player.Find(path);
-        return t != null && t.gameObject.activeInHierarchy;
-    }
-
     [Fact]
     public void CoinsPayTheArmMovesAndTheCaughtToyIsSaved()
     {
         RateAndEnter(3);
-        Assert.True(Shown(Coin + "0"));
+        Assert.True(Play.Shown(Coin + "0"));
         Play.Run("tap " + Coin + "0\nwait 1");
         Assert.Equal(2, GameData.instance.GetGoldNum());
         PayAll();
         Assert.Equal(0, GameData.instance.GetGoldNum());
-        Assert.False(Shown("Canvas/pay(Clone)"));
+        Assert.False(Play.Shown("Canvas/pay(Clone)"));
 
         Transform arm = Player.Find("Dollmachine/arm");
         Play.Run("hold Dollmachine/Pole 0.6");
@@ -91,7 +85,7 @@ public class DollMachineTests
     public void FewerThanThreeCoinsLeaveTheMachineShut()
     {
         RateAndEnter(2);
-        Assert.False(Shown("Canvas/pay(Clone)"));
+        Assert.False(Play.Shown("Canvas/pay(Clone)"));
         Assert.Equal("button_3", ButtonSprite());
         Play.Run("tap Dollmachine/button\nhold Dollmachine/Pole 1\nwait 2");
         Assert.Equal(new Vector3(-4, 4.71f, 0), Player.Find("Dollmachine/arm").localPosition);
@@ -125,23 +119,23 @@ public class DollMachineTests
         // dropped away from every shelf place, it goes back to its slot
         Play.Run("drag " + Slot0 + " 1000 760");
         Assert.Equal(home, icon.position);
-        Assert.True(Shown(Slot0));
+        Assert.True(Play.Shown(Slot0));
 
         // onto a shelf and straight back to the list: the list keeps it
         Play.Run("drag " + Slot0 + " Canvas/shelves/0");
-        Assert.True(Shown("Canvas/shelves/0"));
-        Assert.False(Shown(Slot0));
+        Assert.True(Play.Shown("Canvas/shelves/0"));
+        Assert.False(Play.Shown(Slot0));
         Play.Run("drag Canvas/shelves/0 " + Slot0);
-        Assert.True(Shown(Slot0));
+        Assert.True(Play.Shown(Slot0));
         EnterShelf();
-        Assert.True(Shown(Slot0));
-        Assert.False(Shown("Canvas/shelves/0"));
+        Assert.True(Play.Shown(Slot0));
+        Assert.False(Play.Shown("Canvas/shelves/0"));
 
         Play.Run("drag " + Slot0 + " Canvas/shelves/5");
         EnterShelf();
         Assert.Equal("bear", Player.Find("Canvas/shelves/5/icon").GetComponent<UnityEngine.UI.Image>().sprite.name);
-        Assert.True(Shown("Canvas/shelves/5"));
-        Assert.False(Shown(Slot0));
+        Assert.True(Play.Shown("Canvas/shelves/5"));
+        Assert.False(Play.Shown(Slot0));
         Play.Run("tap Canvas/btn_back");
         Assert.True(Play.Until("Dollmachine", 2));
         Play.Run("wait 0.5");

@@ -19,17 +19,6 @@ public class LockShopTests
         Assert.True(Play.Until("Start", 3));
     }
 
-    static bool Shown(string path)
-    {
-        Transform t = Player.Find(path);
-        return t != null && t.gameObject.activeInHierarchy;
-    }
-
-    static string Text(string path)
-    {
-        return Player.Find(path).GetComponent<Text>().text;
-    }
-
     static void TypeYear(int year)
     {
         foreach (char c in year.ToString())
@@ -55,12 +44,12 @@ public class LockShopTests
                 Assert.Contains("hint: 即将开放，敬请期待", Play.Output);
                 return;
             }
-            Assert.True(Shown(page));
+            Assert.True(Play.Shown(page));
             Play.Run("tap " + page + "/btn_quit\nwait 0.1");
-            Assert.False(Shown(page));
+            Assert.False(Play.Shown(page));
             Play.Run("tap " + Red + "\nwait 0.1");
             Assert.Equal("Start", SceneManager.GetActiveScene().name);
-            Assert.True(Shown(page == "Canvas/GreenCarPage" ? "Canvas/RedCarPage" : page));
+            Assert.True(Play.Shown(page == "Canvas/GreenCarPage" ? "Canvas/RedCarPage" : page));
         }
         finally
         {
@@ -75,13 +64,13 @@ public class LockShopTests
         {
             Boot("pay_estimate,incentive_ad_2");
             Play.Run("tap " + Red + "\nwait 0.1");
-            Assert.True(Shown("Canvas/RedCarPage"));
+            Assert.True(Play.Shown("Canvas/RedCarPage"));
             IapManager.instance.BuyForTest("IAPID_FULLVERSION");
             Play.Run("wait 0.1");
-            Assert.False(Shown("Canvas/RedCarPage"));
-            Assert.False(Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
-            Assert.False(Shown("Canvas/Rect/Content/AllLockCon/lock_red"));
-            Assert.True(Shown("Canvas/Rect/Content/AllLockCon/evalute"));
+            Assert.False(Play.Shown("Canvas/RedCarPage"));
+            Assert.False(Play.Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
+            Assert.False(Play.Shown("Canvas/Rect/Content/AllLockCon/lock_red"));
+            Assert.True(Play.Shown("Canvas/Rect/Content/AllLockCon/evalute"));
             Play.Run("tap " + Red);
             Assert.True(Play.Until("puzzlegame", 0.5));
 
@@ -104,21 +93,21 @@ public class LockShopTests
         {
             Boot("");
             Play.Run("tap Canvas/btn_shop\nwait 0.1");
-            Assert.Equal("Full version", Text("Canvas/ShopPage/txt_title"));
-            Assert.Equal("No Ads", Text("Canvas/ShopPage/txt_ad"));
-            Assert.Equal("Restore", Text("Canvas/ShopPage/btn_restore/Text"));
-            Assert.Equal("", Text("Canvas/ShopPage/btn_buy/txt_price"));
+            Assert.Equal("Full version", Play.Text("Canvas/ShopPage/txt_title"));
+            Assert.Equal("No Ads", Play.Text("Canvas/ShopPage/txt_ad"));
+            Assert.Equal("Restore", Play.Text("Canvas/ShopPage/btn_restore/Text"));
+            Assert.Equal("", Play.Text("Canvas/ShopPage/btn_buy/txt_price"));
             Play.Run("tap Canvas/ShopPage/btn_restore");
             Assert.Contains("iap: restore", Play.Output);
-            Assert.True(Shown("Canvas/ShopPage"));
+            Assert.True(Play.Shown("Canvas/ShopPage"));
             Play.Run("tap Canvas/ShopPage/btn_quit\nwait 0.1");
-            Assert.False(Shown("Canvas/ShopPage"));
+            Assert.False(Play.Shown("Canvas/ShopPage"));
 
             IapManager.instance.BuyForTest("IAPID_FULLVERSION");
-            Assert.True(Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
+            Assert.True(Play.Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
             Play.Run("tap Canvas/btn_shop\nwait 0.1\ntap Canvas/ShopPage/btn_restore\nwait 0.1");
-            Assert.False(Shown("Canvas/ShopPage"));
-            Assert.False(Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
+            Assert.False(Play.Shown("Canvas/ShopPage"));
+            Assert.False(Play.Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
         }
         finally
         {
@@ -132,30 +121,30 @@ public class LockShopTests
         int year = DateTime.Now.Year;
         Boot("");
         Play.Run("tap Canvas/btn_shop\nwait 0.1\ntap Canvas/ShopPage/btn_buy\nwait 0.1");
-        Assert.Equal("Are you a grown-up?", Text(Gate + "txt_msg1"));
+        Assert.Equal("Are you a grown-up?", Play.Text(Gate + "txt_msg1"));
         TypeYear(12345);
-        Assert.Equal("1234", Text(Gate + "txt_date"));
+        Assert.Equal("1234", Play.Text(Gate + "txt_date"));
         Play.Run("tap " + Gate + "btn_delete");
-        Assert.Equal("123", Text(Gate + "txt_date"));
+        Assert.Equal("123", Play.Text(Gate + "txt_date"));
         foreach (int age in new[] { 15, 101 })
         {
             Play.Run("tap " + Gate + "btn_delete\ntap " + Gate + "btn_delete\ntap " + Gate + "btn_delete\ntap " + Gate + "btn_delete");
             TypeYear(year - age);
             Play.Run("tap " + Gate + "btn_check");
-            Assert.Equal("", Text(Gate + "txt_date"));
-            Assert.True(Shown("Canvas/ParentalGate"));
+            Assert.Equal("", Play.Text(Gate + "txt_date"));
+            Assert.True(Play.Shown("Canvas/ParentalGate"));
         }
         Assert.Contains("clip: wrong", Play.Output);
         TypeYear(year - 16);
         Play.Run("tap " + Gate + "btn_check\nwait 0.1");
-        Assert.False(Shown("Canvas/ParentalGate"));
+        Assert.False(Play.Shown("Canvas/ParentalGate"));
         Play.Run("tap Canvas/ShopPage/btn_buy\nwait 0.1");
         TypeYear(year - 100);
         Play.Run("tap " + Gate + "btn_check\nwait 0.1");
-        Assert.False(Shown("Canvas/ParentalGate"));
+        Assert.False(Play.Shown("Canvas/ParentalGate"));
         Play.Run("tap Canvas/ShopPage/btn_buy\nwait 0.1\ntap " + Gate + "btn_quit\nwait 0.1");
-        Assert.False(Shown("Canvas/ParentalGate"));
-        Assert.True(Shown("Canvas/ShopPage"));
+        Assert.False(Play.Shown("Canvas/ParentalGate"));
+        Assert.True(Play.Shown("Canvas/ShopPage"));
     }
 
     [Fact]
@@ -166,14 +155,14 @@ public class LockShopTests
             Boot("incentive_ad_2");
             Play.Run("tap " + Green + "\nwait 0.1\ntap Canvas/RewardPage/btn_ad\nwait 0.1");
             Assert.Contains("ad: reward free", Play.Output);
-            Assert.False(Shown("Canvas/RewardPage"));
+            Assert.False(Play.Shown("Canvas/RewardPage"));
             PluginManagerAD.Instance.RewardForTest();
-            Assert.False(Shown("Canvas/Rect/Content/AllLockCon"));
+            Assert.False(Play.Shown("Canvas/Rect/Content/AllLockCon"));
             Play.Run("tap " + Green);
             Assert.True(Play.Until("chooseword", 0.5));
             Play.Restart();
             Assert.True(Play.Until("Start", 3));
-            Assert.True(Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
+            Assert.True(Play.Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
         }
         finally
         {
@@ -196,12 +185,12 @@ public class LockShopTests
         Boot("");
         RateAndComeBack("Canvas/btn_evalute", 0);
         Assert.Contains("url: market://details?id=", Play.Output);
-        Assert.True(Shown("Canvas/Rect/Content/AllLockCon/evalute"));
+        Assert.True(Play.Shown("Canvas/Rect/Content/AllLockCon/evalute"));
         Play.Run("tap Canvas/Rect/Content/btn_doll\nwait 0.1");
         Assert.Equal("Start", SceneManager.GetActiveScene().name);
 
         RateAndComeBack("Canvas/Rect/Content/AllLockCon/evalute", 6);
-        Assert.False(Shown("Canvas/Rect/Content/AllLockCon/evalute"));
+        Assert.False(Play.Shown("Canvas/Rect/Content/AllLockCon/evalute"));
         Play.Run("tap Canvas/Rect/Content/btn_doll");
         Assert.True(Play.Until("Dollmachine", 0.5));
     }

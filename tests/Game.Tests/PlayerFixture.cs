@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -42,5 +44,16 @@ public static class Play
             Player.Run("wait 0.1");
         }
         return SceneManager.GetActiveScene().name == scene;
+    }
+
+    public static bool Shown(string path)
+    {
+        Transform t = Player.Find(path);
+        return t != null && t.gameObject.activeInHierarchy;
+    }
+
+    public static string Text(string path)
+    {
+        return Player.Find(path).GetComponent<Text>().text;
     }
 }

@@ -14,17 +14,6 @@ public class StartMenuTests
         Assert.True(Play.Until("Start", 3));
     }
 
-    static bool Shown(string path)
-    {
-        Transform t = Player.Find(path);
-        return t != null && t.gameObject.activeInHierarchy;
-    }
-
-    static string Text(string path)
-    {
-        return Player.Find(path).GetComponent<Text>().text;
-    }
-
     [Fact]
     public void BootRefreshesTheSettingsChecksTheStoreAndLoadsStartAfterTwoSeconds()
     {
@@ -64,7 +53,7 @@ public class StartMenuTests
     public void ClickTipOnTheFirstThreeVisitsSignEveryFiveSecondsAndScrollKept()
     {
         Boot();
-        Assert.True(Shown("Canvas/Rect/Content/ClickTip"));
+        Assert.True(Play.Shown("Canvas/Rect/Content/ClickTip"));
         Transform sign = Player.Find("Canvas/sign");
         Play.Run("wait 3.5");
         Assert.Equal(1, sign.localScale.x, 3);
@@ -80,14 +69,14 @@ public class StartMenuTests
         Assert.True(Play.Until("Start", 1));
         Play.Run("wait 0.1");
         Assert.Equal(x, Player.Find("Canvas/Rect/Content").GetComponent<RectTransform>().anchoredPosition.x, 1);
-        Assert.True(Shown("Canvas/Rect/Content/ClickTip"));
+        Assert.True(Play.Shown("Canvas/Rect/Content/ClickTip"));
 
         for (int visit = 3; visit <= 4; visit++)
         {
             Play.Restart();
             Assert.True(Play.Until("Start", 3));
             Play.Run("wait 0.1");
-            Assert.Equal(visit == 3, Shown("Canvas/Rect/Content/ClickTip"));
+            Assert.Equal(visit == 3, Play.Shown("Canvas/Rect/Content/ClickTip"));
         }
     }
 
@@ -96,11 +85,11 @@ public class StartMenuTests
     {
         Boot();
         Play.Run("tap Canvas/Rect/Content/car1/sizegame\nwait 2\ntap Canvas/game/sizegame/bg_left\ntap Canvas/game/sizegame/bg_right\nwait 3");
-        Assert.Equal("1", Text("Canvas/gold/txt_gold"));
+        Assert.Equal("1", Play.Text("Canvas/gold/txt_gold"));
         Play.Restart();
         Assert.True(Play.Until("Start", 3));
         Play.Run("tap Canvas/Rect/Content/car1/sizegame\nwait 1");
-        Assert.Equal("1", Text("Canvas/gold/txt_gold"));
+        Assert.Equal("1", Play.Text("Canvas/gold/txt_gold"));
     }
 
     [Fact]
@@ -108,20 +97,20 @@ public class StartMenuTests
     {
         Boot();
         Play.Run("tap Canvas/btn_parent");
-        Assert.True(Shown("Canvas/GameSetting/language"));
+        Assert.True(Play.Shown("Canvas/GameSetting/language"));
         Play.Run("tap Canvas/GameSetting/eye/keep/btn_off");
         Assert.False(GameManager.instance.GetisOpneKeepEyeMode());
-        Assert.True(Shown("Canvas/GameSetting/eye/keep/btn_off/mark"));
-        Assert.False(Shown("Canvas/GameSetting/eye/keep/btn_on/mark"));
+        Assert.True(Play.Shown("Canvas/GameSetting/eye/keep/btn_off/mark"));
+        Assert.False(Play.Shown("Canvas/GameSetting/eye/keep/btn_on/mark"));
         Play.Run("tap Canvas/GameSetting/eye/keep/btn_on");
         Assert.True(GameManager.instance.GetisOpneKeepEyeMode());
 
         Play.Run("tap Canvas/GameSetting/language/languages/French");
         Assert.Equal("French", PlayerPrefs.GetString("CustomLanguage"));
-        Assert.Equal("Protection de la vue", Text("Canvas/GameSetting/eye/txt_title"));
-        Assert.Equal("Français", Text("Canvas/GameSetting/language/txt_language"));
-        Assert.Equal("Évaluez nous", Text("Canvas/btn_evalute/txt_evalute"));
-        Assert.True(Shown("Canvas/GameSetting/language/languages/French/mark"));
+        Assert.Equal("Protection de la vue", Play.Text("Canvas/GameSetting/eye/txt_title"));
+        Assert.Equal("Français", Play.Text("Canvas/GameSetting/language/txt_language"));
+        Assert.Equal("Évaluez nous", Play.Text("Canvas/btn_evalute/txt_evalute"));
+        Assert.True(Play.Shown("Canvas/GameSetting/language/languages/French/mark"));
 
         Play.Run("tap Canvas/GameSetting/btn_close");
         Assert.False(GameSettingCon.instance.gameObject.activeSelf);
@@ -129,7 +118,7 @@ public class StartMenuTests
         Play.Run("tap Canvas/Rect/Content/car1/sizegame\nwait 0.5\ntap Canvas/btn_back");
         Assert.True(Play.Until("Start", 1));
         Play.Run("tap Canvas/btn_parent");
-        Assert.True(Shown("Canvas/GameSetting"));
+        Assert.True(Play.Shown("Canvas/GameSetting"));
     }
 
     [Fact]
@@ -138,21 +127,21 @@ public class StartMenuTests
         Boot();
         Play.Run("tap Canvas/btn_parent\ntap Canvas/GameSetting/eye/gametime/btn_1\ntap Canvas/GameSetting/eye/relaxtime/btn_1\ntap Canvas/GameSetting/btn_close");
         Play.Run("wait 59");
-        Assert.False(Shown("Canvas/RelaxPage"));
+        Assert.False(Play.Shown("Canvas/RelaxPage"));
         Play.Run("wait 2");
-        Assert.True(Shown("Canvas/RelaxPage"));
-        Assert.Matches("^0:5[89]$", Text("Canvas/RelaxPage/bg_time/txt_time"));
-        Assert.Equal("Close Now", Text("Canvas/RelaxPage/btn_setting/txt_setting"));
+        Assert.True(Play.Shown("Canvas/RelaxPage"));
+        Assert.Matches("^0:5[89]$", Play.Text("Canvas/RelaxPage/bg_time/txt_time"));
+        Assert.Equal("Close Now", Play.Text("Canvas/RelaxPage/btn_setting/txt_setting"));
         Play.Run("tap Canvas/Rect/Content/car1/sizegame\nwait 0.2");
         Assert.Equal("Start", SceneManager.GetActiveScene().name);
 
         Play.Run("tap Canvas/RelaxPage/btn_setting");
-        Assert.True(Shown("Canvas/GameSetting/eye"));
-        Assert.False(Shown("Canvas/GameSetting/language"));
+        Assert.True(Play.Shown("Canvas/GameSetting/eye"));
+        Assert.False(Play.Shown("Canvas/GameSetting/language"));
         Play.Run("tap Canvas/GameSetting/btn_close\nwait 55");
-        Assert.True(Shown("Canvas/RelaxPage"));
+        Assert.True(Play.Shown("Canvas/RelaxPage"));
         Play.Run("wait 5");
-        Assert.False(Shown("Canvas/RelaxPage"));
+        Assert.False(Play.Shown("Canvas/RelaxPage"));
         Play.Run("tap Canvas/Rect/Content/car1/sizegame");
         Assert.True(Play.Until("sizegame", 0.5));
     }
@@ -163,14 +152,14 @@ public class StartMenuTests
         try
         {
             Boot("fr-FR");
-            Assert.Equal("Évaluez nous", Text("Canvas/btn_evalute/txt_evalute"));
+            Assert.Equal("Évaluez nous", Play.Text("Canvas/btn_evalute/txt_evalute"));
             Boot("nl-NL");
-            Assert.Equal("Rate Us", Text("Canvas/btn_evalute/txt_evalute"));
+            Assert.Equal("Rate Us", Play.Text("Canvas/btn_evalute/txt_evalute"));
             Play.Run("tap Canvas/btn_parent");
-            Assert.Equal("Language", Text("Canvas/GameSetting/language/txt_language"));
-            Assert.False(Shown("Canvas/GameSetting/language/languages/English/mark"));
+            Assert.Equal("Language", Play.Text("Canvas/GameSetting/language/txt_language"));
+            Assert.False(Play.Shown("Canvas/GameSetting/language/languages/English/mark"));
             Play.Run("tap Canvas/GameSetting/language/languages/ChineseSimplified");
-            Assert.Equal("评价我们", Text("Canvas/btn_evalute/txt_evalute"));
+            Assert.Equal("评价我们", Play.Text("Canvas/btn_evalute/txt_evalute"));
         }
         finally
         {

@@ -47,7 +47,7 @@ namespace UnityEngine
                     if (!(a.isTrigger || b.isTrigger) || a.gameObject == b.gameObject || !Overlap(a.Corners(), b.Corners())) continue;
                     KeyValuePair<Collider2D, Collider2D> p = new KeyValuePair<Collider2D, Collider2D>(a, b);
                     now.Add(p);
-                    if (!touching.Contains(p)) enter.Add(p);
+                    if (!touching.Contains(p) && !touching.Contains(new KeyValuePair<Collider2D, Collider2D>(b, a))) enter.Add(p);
                 }
             }
             touching = now;

@@ -28,7 +28,7 @@ namespace UnityEngine.UI
             m_Content.anchoredPosition = pos;
             Rect view = ((RectTransform)transform).rect, c = m_Content.rect;
             Vector3 min = transform.InverseTransformPoint(m_Content.TransformPoint(c.min)), max = transform.InverseTransformPoint(m_Content.TransformPoint(c.max));
-            Vector2 fix = new Vector2(Clamp(min.x, max.x, view.xMin, view.xMax), Clamp(min.y, max.y, view.yMin, view.yMax));
+            Vector2 fix = new Vector2(m_Horizontal ? Clamp(min.x, max.x, view.xMin, view.xMax) : 0, m_Vertical ? Clamp(min.y, max.y, view.yMin, view.yMax) : 0);
             m_Content.anchoredPosition = pos + fix;
         }
 
