@@ -57,11 +57,6 @@ namespace DG.Tweening
             tween.DoRestart();
         }
 
-        public void DOPlay()
-        {
-            if (tween != null) tween.paused = false;
-        }
-
         public void DOPause()
         {
             if (tween != null) tween.paused = true;

@@ -12,7 +12,6 @@ namespace UnityEngine
 
         public virtual string name { get { return m_Name; } set { m_Name = value; } }
 
-        public int GetInstanceID() { return id; }
 
         public static bool operator ==(Object a, Object b)
         {
