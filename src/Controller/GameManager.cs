@@ -156,6 +156,7 @@ public class GameManager : MonoBehaviour
                 if (sec >= 5)
                 {
                     PlayerPrefs.SetInt("isEvalute", 1);
+                    GameData.instance.isShowEvalute();
                     isshowEvalute = false;
                 }
             }

@@ -1,4 +1,4 @@
-// Stand-in for LitJson's JsonData: a JSON value (object, array, string, number or bool) read from a JsonElement.
+// Stand-in for LitJson's JsonData: a JSON value (object, array, string, number or bool) read from a JsonElement, or an object built key by key.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text.Json;
@@ -60,6 +60,16 @@ namespace LitJson
         public JsonData this[string key]
         {
             get { return obj[key]; }
+            set
+            {
+                if (obj == null) obj = new Dictionary<string, JsonData>();
+                obj[key] = value;
+            }
+        }
+
+        public static implicit operator JsonData(string value)
+        {
+            return new JsonData { value = value };
         }
 
         public bool ContainsKey(string key)

@@ -25,6 +25,12 @@ public class IapManager
         if (bought.Count > 0) PluginManager.Instance.RestoreSucceeded(bought.ToArray());
     }
 
+    // no store is reached: the answer is unpaid, so nothing is bought and no success event comes
+    public void BuyItem(string iapId)
+    {
+        PlayerLoop.Out.WriteLine("iap: buy " + iapId);
+    }
+
     public string GetIAPPrice(string iapId)
     {
         return "";

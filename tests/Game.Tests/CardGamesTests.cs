@@ -10,18 +10,18 @@ public class CardGamesTests
 {
     const string Grid = "Canvas/ScrollView/Container/Grid/";
 
-    static void Open(string game, string scene)
+    static void Open(string game, string scene, string settings = "")
     {
         Play.Start();
         Assert.True(Play.Until("Start", 10));
-        Play.Run("tap Canvas/Rect/Content/car2/" + game);
+        Play.Run(settings + "\ntap Canvas/Rect/Content/car2/" + game);
         Assert.True(Play.Until(scene, 2));
         Play.Run("wait 0.1");
     }
 
-    static void OpenLevel(string game, int level, string scene)
+    static void OpenLevel(string game, int level, string scene, string settings = "")
     {
-        Open(game, "LevelSelect");
+        Open(game, "LevelSelect", settings);
         Play.Run("tap " + Grid + "Level" + level);
         Assert.True(Play.Until(scene, 2));
     }
@@ -47,7 +47,7 @@ public class CardGamesTests
     static List<Transform> Items(string frame)
     {
         Transform root = Player.Find("Game/boxRoot");
-        Transform panel = root.GetChild(root.childCount - 1);
+        Transform panel = root.Cast<Transform>().Last();
         List<Transform> items = new List<Transform>();
         foreach (Transform t in frame == null ? panel : panel.Find(frame))
         {
@@ -56,9 +56,11 @@ public class CardGamesTests
         return items;
     }
 
+    // the card of the animal named by voice after "animalword" (the question text stays hidden)
     static Transform IdentifyCard(bool right)
     {
-        string animal = Player.Find("Canvas/question").GetComponent<Text>().text.Replace("Which one is ", "");
+        string heard = Play.Output.Substring(Play.Output.LastIndexOf("clip: animalword\n") + "clip: animalword\n".Length);
+        string animal = heard.Substring(heard.IndexOf("clip: ") + 6).Split('\n')[0];
         return Player.Find("Game").GetComponent<Identify>().cards.First(c => (SpriteName(c.Find("icon")) == animal) == right);
     }
 
@@ -95,7 +97,7 @@ public class CardGamesTests
         OpenLevel("identify", 1, "Identify");
         for (int round = 1; round <= 3; round++)
         {
-            Play.Run("wait 1");
+            Play.Run("wait 1.5");
             Tap(IdentifyCard(true));
             Play.Run("wait 3.5");
             Assert.Equal(round, Gold());
@@ -108,7 +110,7 @@ public class CardGamesTests
     public void IdentifyWrongCardGivesNoCoin()
     {
         OpenLevel("identify", 2, "Identify");
-        Play.Run("wait 1");
+        Play.Run("wait 1.5");
         Transform right = IdentifyCard(true);
         Tap(IdentifyCard(false));
         Play.Run("wait 3");
@@ -193,20 +195,30 @@ public class CardGamesTests
     }
 
     [Fact]
-    public void FindSameUnlikeItemsShrinkBackAndStay()
+    public void FindSameUnlikeItemsShrinkBackAndStayAndTheBreakPageCoversThem()
     {
-        OpenLevel("findsame", 1, "FindSame");
+        // a one-minute playing time: the break page comes over the items
+        OpenLevel("findsame", 1, "FindSame", "tap Canvas/btn_parent\ntap Canvas/GameSetting/eye/gametime/btn_1\ntap Canvas/GameSetting/btn_close");
         Play.Run("wait 1.5");
         List<Transform> items = Items(null);
         Transform a = items[0];
         Transform b = items.First(c => c.name != a.name);
+        Transform twin = items.Last(c => c.name == a.name);
         Tap(a);
         Tap(b);
         Play.Run("wait 1.5");
         Assert.True(a != null && b != null);
         Assert.Equal(1f, a.localScale.x, 2);
+        Play.Run("wait 60");
+        Assert.True(Play.Shown("Canvas/RelaxPage"));
         Tap(a);
-        Tap(items.Last(c => c.name == a.name));
+        Tap(twin);
+        Play.Run("wait 1");
+        Assert.True(a != null);
+        Play.Run("wait 120");
+        Assert.False(Play.Shown("Canvas/RelaxPage"));
+        Tap(a);
+        Tap(twin);
         Play.Run("wait 1");
         Assert.True(a == null);
     }

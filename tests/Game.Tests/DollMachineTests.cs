@@ -1,22 +1,18 @@
-using System.Threading;
 using UnityEngine;
 using Xunit;
 
 // The doll machine (Dollmachine, Clip, TriggerEvent) and the toy shelf (PutToy, Toy, UGUIDrag, PlayerPrefsX),
-// reached from Start as a person does: rate the game, come back after 5 s, and the doll machine button is free.
+// reached from Start behind the rating lock: the saved data say the game was rated, as they hold the gold.
 public class DollMachineTests
 {
     const string Coin = "Canvas/pay(Clone)/Coins/coin";
     const string Slot0 = "Canvas/ItemView/box1/ScrollRect/Content/0/icon";
 
-    // rate-us, away for 5 real seconds, back; the player is started again with the gold the games would have saved
-    static void RateAndEnter(int gold)
+    // the saved data of a rated game with the gold the games would have saved
+    static void RatedEnter(int gold)
     {
         Play.Start();
-        Assert.True(Play.Until("Start", 10));
-        Play.Run("tap Canvas/btn_evalute\nfocus off");
-        Thread.Sleep(5200);
-        Play.Run("focus on");
+        PlayerPrefs.SetInt("isEvalute", 1);
         PlayerPrefs.SetInt("gold", gold);
         Enter();
     }
@@ -57,7 +53,7 @@ public class DollMachineTests
     [Fact]
     public void CoinsPayTheArmMovesAndTheCaughtToyIsSaved()
     {
-        RateAndEnter(3);
+        RatedEnter(3);
         Assert.True(Play.Shown(Coin + "0"));
         Play.Run("tap " + Coin + "0\nwait 1");
         Assert.Equal(2, GameData.instance.GetGoldNum());
@@ -84,7 +80,7 @@ public class DollMachineTests
     [Fact]
     public void FewerThanThreeCoinsLeaveTheMachineShut()
     {
-        RateAndEnter(2);
+        RatedEnter(2);
         Assert.False(Play.Shown("Canvas/pay(Clone)"));
         Assert.Equal("button_3", ButtonSprite());
         Play.Run("tap Dollmachine/button\nhold Dollmachine/Pole 1\nwait 2");
@@ -95,7 +91,7 @@ public class DollMachineTests
     [Fact]
     public void AClawBesideTheToyFailsAndSavesNothing()
     {
-        RateAndEnter(3);
+        RatedEnter(3);
         PayAll();
         Play.Run("hold Dollmachine/Pole 0.3\ntap Dollmachine/button\nwait 8");
         Assert.Contains("log: OnCatch1End", Play.Output);
@@ -108,7 +104,7 @@ public class DollMachineTests
     [Fact]
     public void ToysPutOnTheShelfStayThereAfterARestart()
     {
-        RateAndEnter(3);
+        RatedEnter(3);
         CatchBear();
         Play.Run("tap Canvas/btn_basket");
         Assert.True(Play.Until("PutToy", 2));
@@ -120,6 +116,11 @@ public class DollMachineTests
         Play.Run("drag " + Slot0 + " 1000 760");
         Assert.Equal(home, icon.position);
         Assert.True(Play.Shown(Slot0));
+
+        // a drag more sideways than upwards does not lift it out of the list, even towards a free shelf place
+        Play.Run("drag " + Slot0 + " 1660 610");
+        Assert.Equal(home, icon.position);
+        Assert.False(Play.Shown("Canvas/shelves/7"));
 
         // onto a shelf and straight back to the list: the list keeps it
         Play.Run("drag " + Slot0 + " Canvas/shelves/0");

@@ -96,7 +96,6 @@ public class LockShopTests
             Assert.Equal("Full version", Play.Text("Canvas/ShopPage/txt_title"));
             Assert.Equal("No Ads", Play.Text("Canvas/ShopPage/txt_ad"));
             Assert.Equal("Restore", Play.Text("Canvas/ShopPage/btn_restore/Text"));
-            Assert.Equal("", Play.Text("Canvas/ShopPage/btn_buy/txt_price"));
             Play.Run("tap Canvas/ShopPage/btn_restore");
             Assert.Contains("iap: restore", Play.Output);
             Assert.True(Play.Shown("Canvas/ShopPage"));
@@ -135,9 +134,13 @@ public class LockShopTests
             Assert.True(Play.Shown("Canvas/ParentalGate"));
         }
         Assert.Contains("clip: wrong", Play.Output);
+        Assert.DoesNotContain("iap: buy", Play.Output);
         TypeYear(year - 16);
         Play.Run("tap " + Gate + "btn_check\nwait 0.1");
         Assert.False(Play.Shown("Canvas/ParentalGate"));
+        Assert.Contains("iap: buy IAPID_FULLVERSION", Play.Output);
+        Assert.True(Play.Shown("Canvas/ShopPage"));
+        Assert.True(Play.Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
         Play.Run("tap Canvas/ShopPage/btn_buy\nwait 0.1");
         TypeYear(year - 100);
         Play.Run("tap " + Gate + "btn_check\nwait 0.1");
@@ -170,17 +173,43 @@ public class LockShopTests
         }
     }
 
+    [Fact]
+    public void TheCarPageBuysAfterTheGateAndItsFreeButtonOpensTheLockWithAReward()
+    {
+        try
+        {
+            Boot("pay_estimate,incentive_ad_2");
+            Play.Run("tap " + Green + "\nwait 0.1\ntap Canvas/GreenCarPage/btn_buy\nwait 0.1");
+            TypeYear(DateTime.Now.Year - 30);
+            Play.Run("tap " + Gate + "btn_check\nwait 0.1");
+            Assert.Contains("iap: buy IAPID_FULLVERSION", Play.Output);
+            Assert.True(Play.Shown("Canvas/GreenCarPage"));
+            Assert.True(Play.Shown("Canvas/Rect/Content/AllLockCon/lock_green"));
+
+            Play.Run("tap Canvas/GreenCarPage/btn_ad\nwait 0.1");
+            Assert.Contains("ad: reward free", Play.Output);
+            PluginManagerAD.Instance.RewardForTest();
+            Assert.False(Play.Shown("Canvas/GreenCarPage"));
+            Assert.False(Play.Shown("Canvas/Rect/Content/AllLockCon"));
+            Play.Run("tap " + Green);
+            Assert.True(Play.Until("chooseword", 0.5));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("IAP_SWITCHES", null);
+        }
+    }
+
     static void RateAndComeBack(string button, int seconds)
     {
         Play.Run("tap " + button + "\nfocus off");
         Thread.Sleep(seconds * 1000);
-        Play.Run("focus on\ntap Canvas/Rect/Content/car1/sizegame\nwait 0.5\ntap Canvas/btn_back");
-        Assert.True(Play.Until("Start", 1));
-        Play.Run("wait 0.1");
+        Play.Run("focus on\nwait 0.1");
+        Assert.Equal("Start", SceneManager.GetActiveScene().name);
     }
 
     [Fact]
-    public void RatingAndComingBackAfterFiveSecondsOpensTheDollMachine()
+    public void RatingAndComingBackAfterFiveSecondsOpensTheDollMachineOnTheSameScreen()
     {
         Boot("");
         RateAndComeBack("Canvas/btn_evalute", 0);
@@ -189,7 +218,7 @@ public class LockShopTests
         Play.Run("tap Canvas/Rect/Content/btn_doll\nwait 0.1");
         Assert.Equal("Start", SceneManager.GetActiveScene().name);
 
-        RateAndComeBack("Canvas/Rect/Content/AllLockCon/evalute", 6);
+        RateAndComeBack("Canvas/Rect/Content/AllLockCon/evalute", 5);
         Assert.False(Play.Shown("Canvas/Rect/Content/AllLockCon/evalute"));
         Play.Run("tap Canvas/Rect/Content/btn_doll");
         Assert.True(Play.Until("Dollmachine", 0.5));

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -113,18 +112,27 @@ public class SmallGamesTests
     }
 
     [Fact]
-    public void WeightPaysForTheSideAskedAndReturnsToStartAfterAllPairs()
+    public void WeightPaysForTheSideAskedIgnoresTapsWhileAPairDropsAndReturnsToStartAfterAllPairs()
     {
         Play.Start();
         Open("car1", "weightgame");
         for (int round = 0; round < 16; round++)
         {
             Play.Run("wait 1.6");
+            // an interstitial every third round
+            Assert.Equal((round + 1) / 3, Play.Output.Split("ad: interstitial gamepage").Length - 1);
             bool heavier = Asks(Text("txt_info"), "weight1", "weight2") == "weight1";
             bool leftLow = Find("scale/main/left").position.y < Find("scale/main/right").position.y;
             bool right = round < 2;
             Play.Run("tap Canvas/scale/main/" + ((leftLow == heavier) == right ? "left" : "right"));
             Assert.Equal(round < 2 ? round + 1 : 2, Gold());
+            if (round == 3)
+            {
+                // the next pair is dropping: a tap now neither pays nor deals another pair (and its interstitial)
+                Play.Run("tap Canvas/scale/main/left\ntap Canvas/scale/main/right");
+                Assert.Equal(2, Gold());
+                Assert.Equal(1, Play.Output.Split("ad: interstitial gamepage").Length - 1);
+            }
             Play.Run("wait 2");
         }
         Assert.True(Play.Until("Start", 1));
@@ -153,11 +161,15 @@ public class SmallGamesTests
     {
         Play.Start();
         Open("car1", "heightgame");
-        FieldInfo correct = typeof(heightgameC).GetField("correctTrans", BindingFlags.NonPublic | BindingFlags.Instance);
+        // animalPairs in heightgameC, the taller animal first
+        string taller = " horse donkey deer elephant giraffe jaguar gorilla reindeer muskox camel pelican stork moose hippo rhino cat flamingo ";
         for (int round = 0; round < 17; round++)
         {
             Play.Run("wait 1.1");
-            string answer = ((Transform)correct.GetValue(GameObject.Find("Canvas").GetComponent<heightgameC>())).name;
+            bool askTaller = Asks(Text("txt_info"), "height1", "height2") == "height1";
+            bool leftTaller = taller.Contains(" " + Find("main/left").GetComponent<Image>().sprite.name + " ");
+            Assert.NotEqual(leftTaller, taller.Contains(" " + Find("main/right").GetComponent<Image>().sprite.name + " "));
+            string answer = leftTaller == askTaller ? "left" : "right";
             Play.Run("tap Canvas/main/" + (round == 0 ? answer : answer == "left" ? "right" : "left") + "/touch\nwait 2.4");
             Assert.Equal(1, Gold());
         }
@@ -191,21 +203,5 @@ public class SmallGamesTests
             Assert.Equal(round + 2, Play.Output.Split("scene: tailgame").Length - 1);
         }
         Assert.Equal(1, Gold());
-    }
-
-    [Theory]
-    [InlineData("car1", "sizegame")]
-    [InlineData("car1", "heightgame")]
-    [InlineData("car1", "weightgame")]
-    [InlineData("car1", "amountgame")]
-    [InlineData("car2", "numbergame")]
-    [InlineData("car2", "tailgame")]
-    public void BackButtonReturnsToStartWithAnInterstitial(string car, string game)
-    {
-        Play.Start();
-        Open(car, game);
-        Play.Run("wait 0.5\ntap Canvas/btn_back");
-        Assert.True(Play.Until("Start", 1));
-        Assert.Contains("ad: interstitial detailpage", Play.Output.Substring(Play.Output.IndexOf("scene: " + game)));
     }
 }

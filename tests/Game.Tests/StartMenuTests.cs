@@ -122,7 +122,7 @@ public class StartMenuTests
     }
 
     [Fact]
-    public void EyeProtectionShowsTheBreakCountdownThenPlayGoesOn()
+    public void EyeProtectionShowsTheBreakCountdownThenPlayGoesOnAndSettingsEndIt()
     {
         Boot();
         Play.Run("tap Canvas/btn_parent\ntap Canvas/GameSetting/eye/gametime/btn_1\ntap Canvas/GameSetting/eye/relaxtime/btn_1\ntap Canvas/GameSetting/btn_close");
@@ -142,6 +142,16 @@ public class StartMenuTests
         Assert.True(Play.Shown("Canvas/RelaxPage"));
         Play.Run("wait 5");
         Assert.False(Play.Shown("Canvas/RelaxPage"));
+
+        // changing the playing time, or turning eye protection off, ends a shown break
+        foreach (string option in new[] { "gametime/btn_1", "keep/btn_off" })
+        {
+            Play.Run("wait 61");
+            Assert.True(Play.Shown("Canvas/RelaxPage"));
+            Play.Run("tap Canvas/RelaxPage/btn_setting\ntap Canvas/GameSetting/eye/" + option + "\nwait 0.1");
+            Assert.False(Play.Shown("Canvas/RelaxPage"));
+            Play.Run("tap Canvas/GameSetting/btn_close");
+        }
         Play.Run("tap Canvas/Rect/Content/car1/sizegame");
         Assert.True(Play.Until("sizegame", 0.5));
     }

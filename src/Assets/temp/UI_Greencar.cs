@@ -38,12 +38,15 @@ public class UI_Greencar : MonoBehaviour {
 
     public void AdBtnClcik(Button button) {
         AudioPlayer.Instance.PlayUIButtonSound();
+        ADManager.instance.showRewardAd("free");
+        gameObject.AddComponent<RewardAD>();
     }
 
     void OnParentAgree() {
         parentalGate.onParentAgree -= OnParentAgree;
         parentalGate.onParentNotAgree -= OnParentNotAgree;
         Destroy(parentalGate.gameObject);
+        IapManager.instance.BuyItem("IAPID_FULLVERSION");
     }
 
     void OnParentNotAgree() {

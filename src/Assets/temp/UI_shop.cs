@@ -65,6 +65,7 @@ public class UI_shop : MonoBehaviour {
         parentalGate.onParentAgree -= OnParentAgree;
         parentalGate.onParentNotAgree -= OnParentNotAgree;
         Destroy(parentalGate.gameObject);
+        IapManager.instance.BuyItem("IAPID_FULLVERSION");
     }
 
     void OnParentNotAgree() {

@@ -16,8 +16,7 @@ namespace DG.Tweening
             return Make(target, duration, tw =>
             {
                 Vector3 s = get();
-                Vector3 e = tw.relative ? s + end : end;
-                return p => set(s + (e - s) * p);
+                return p => set(s + (end - s) * p);
             });
         }
 
@@ -26,8 +25,7 @@ namespace DG.Tweening
             return Make(target, duration, tw =>
             {
                 float s = get();
-                float e = tw.relative ? s + end : end;
-                return p => set(s + (e - s) * p);
+                return p => set(s + (end - s) * p);
             });
         }
 
@@ -39,11 +37,6 @@ namespace DG.Tweening
         public static Tweener DOMoveY(this Transform t, float endValue, float duration)
         {
             return To(t, duration, () => t.position.y, y => t.position = new Vector3(t.position.x, y, t.position.z), endValue);
-        }
-
-        public static Tweener DOLocalMove(this Transform t, Vector3 endValue, float duration)
-        {
-            return To(t, duration, () => t.localPosition, v => t.localPosition = v, endValue);
         }
 
         public static Tweener DOLocalMoveX(this Transform t, float endValue, float duration)
@@ -99,8 +92,7 @@ namespace DG.Tweening
             return Make(t, duration, tw =>
             {
                 Vector3 s = get();
-                Vector3 e = tw.relative ? s + end : end;
-                if (mode == RotateMode.Fast && !tw.relative) e = s + new Vector3(Turn(e.x - s.x), Turn(e.y - s.y), Turn(e.z - s.z));
+                Vector3 e = mode == RotateMode.Fast ? s + new Vector3(Turn(end.x - s.x), Turn(end.y - s.y), Turn(end.z - s.z)) : end;
                 return p => set(s + (e - s) * p);
             });
         }

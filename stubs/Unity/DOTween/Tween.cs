@@ -9,7 +9,7 @@ namespace DG.Tweening
         internal LoopType loopType;
         internal Ease ease = Ease.OutQuad;
         internal TweenCallback onComplete;
-        internal bool started, fresh = true, paused, killed, complete, nested, relative, autoKill = true;
+        internal bool started, fresh = true, paused, killed, complete, nested, autoKill = true;
 
         internal abstract void Startup();
         internal abstract void Render(float from, float to);

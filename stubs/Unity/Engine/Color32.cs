@@ -1,4 +1,4 @@
-// Stand-in for Unity's Color32 (UnityEngine): byte RGBA that converts to and from Color.
+// Stand-in for Unity's Color32 (UnityEngine): byte RGBA that converts to Color.
 namespace UnityEngine
 {
     public struct Color32
@@ -11,10 +11,5 @@ namespace UnityEngine
         public Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 
         public static implicit operator Color(Color32 c) { return new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f); }
-        public static implicit operator Color32(Color c)
-        {
-            return new Color32((byte)Mathf.Round(Mathf.Clamp01(c.r) * 255), (byte)Mathf.Round(Mathf.Clamp01(c.g) * 255),
-                (byte)Mathf.Round(Mathf.Clamp01(c.b) * 255), (byte)Mathf.Round(Mathf.Clamp01(c.a) * 255));
-        }
     }
 }

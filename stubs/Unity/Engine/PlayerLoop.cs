@@ -270,8 +270,7 @@ namespace UnityEngine
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
-            Coroutine c = new Coroutine { owner = owner };
-            c.stack.Push(routine);
+            Coroutine c = new Coroutine { owner = owner, routine = routine };
             coroutines.Add(c);
             Advance(c);
             return c;
@@ -289,26 +288,15 @@ namespace UnityEngine
 
         static void Advance(Coroutine c)
         {
-            while (!c.done)
-            {
-                IEnumerator top = c.stack.Peek();
-                bool more;
-                try { more = top.MoveNext(); }
-                catch (Exception e) { LogException(e); more = false; c.stack.Clear(); }
-                if (c.done) return;
-                if (!more)
-                {
-                    if (c.stack.Count > 0) c.stack.Pop();
-                    if (c.stack.Count == 0) { c.done = true; coroutines.Remove(c); return; }
-                    continue;
-                }
-                object y = top.Current;
-                if (y is IEnumerator) { c.stack.Push((IEnumerator)y); continue; }
-                c.wait = y;
-                c.resumeFrame = frame + 1;
-                if (y is WaitForSeconds) c.resumeTime = Time.time + ((WaitForSeconds)y).seconds;
-                return;
-            }
+            bool more;
+            try { more = c.routine.MoveNext(); }
+            catch (Exception e) { LogException(e); more = false; }
+            if (c.done) return;
+            if (!more) { c.done = true; coroutines.Remove(c); return; }
+            object y = c.routine.Current;
+            c.wait = y;
+            c.resumeFrame = frame + 1;
+            if (y is WaitForSeconds) c.resumeTime = Time.time + ((WaitForSeconds)y).seconds;
         }
 
         static void RunCoroutines(bool endOfFrame)
@@ -321,7 +309,6 @@ namespace UnityEngine
                 if (endOfFrame != w is WaitForEndOfFrame) continue;
                 bool ready;
                 if (w is WaitForSeconds) ready = Time.time >= c.resumeTime - 1e-4f;
-                else if (w is Coroutine) ready = ((Coroutine)w).done;
                 else if (w is WWW) { ((WWW)w).Wait(); ready = true; }
                 else ready = endOfFrame || frame >= c.resumeFrame;
                 if (ready) { c.wait = null; Advance(c); }

@@ -40,7 +40,6 @@ namespace UnityEngine
                 else { ey = Math.Atan2(-m20, m00); ez = 0; }
                 return new Vector3(Deg(ex), Deg(ey), Deg(ez));
             }
-            set { this = Euler(value); }
         }
 
         static float Deg(double r)

@@ -68,7 +68,7 @@ namespace UnityEngine
         static Object FromFile(string file, Type type)
         {
             string ext = Path.GetExtension(file).ToLowerInvariant(), name = Path.GetFileNameWithoutExtension(file);
-            if (ext == ".png" || ext == ".jpg")
+            if (ext == ".png")
             {
                 Texture2D tex = new Texture2D(0, 0) { name = name };
                 tex.LoadImage(File.ReadAllBytes(file));
@@ -81,7 +81,7 @@ namespace UnityEngine
                 return type.IsAssignableFrom(typeof(Texture2D)) ? tex : null;
             }
             if (ext == ".wav" && type.IsAssignableFrom(typeof(AudioClip))) return AudioClip.FromWav(name, File.ReadAllBytes(file));
-            if ((ext == ".txt" || ext == ".json" || ext == ".bytes" || ext == ".xml" || ext == ".csv") && type.IsAssignableFrom(typeof(TextAsset)))
+            if (ext == ".txt" && type.IsAssignableFrom(typeof(TextAsset)))
             {
                 return new TextAsset { name = name, bytes = File.ReadAllBytes(file) };
             }

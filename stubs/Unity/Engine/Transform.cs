@@ -60,7 +60,6 @@ namespace UnityEngine
         }
 
         public int childCount { get { return kids.Count; } }
-        public Transform GetChild(int index) { return kids[index]; }
 
         public void SetParent(Transform p) { SetParent(p, true); }
 

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Http;
-using System.Text;
 using System.Threading.Tasks;
 
 namespace UnityEngine
@@ -51,7 +50,6 @@ namespace UnityEngine
 
         public bool isDone { get { return task.IsCompleted; } }
         public byte[] bytes { get { Wait(); return m_Bytes; } }
-        public string text { get { Wait(); return Encoding.UTF8.GetString(m_Bytes); } }
         public string error { get { Wait(); return m_Error; } }
         public Dictionary<string, string> responseHeaders { get { Wait(); return headers; } }
 

@@ -9,8 +9,6 @@ namespace UnityEngine.Events
         UnityAction listeners;
 
         public void AddListener(UnityAction call) { listeners += call; }
-        public void RemoveListener(UnityAction call) { listeners -= call; }
-        public override void RemoveAllListeners() { listeners = null; }
 
         public void Invoke()
         {

@@ -22,8 +22,6 @@ namespace UnityEngine.Events
             calls.Add(new PersistentCall { target = target, method = methodName, argument = argument });
         }
 
-        public abstract void RemoveAllListeners();
-
         protected void InvokePersistent(object[] args)
         {
             foreach (PersistentCall c in calls.ToArray())

@@ -81,7 +81,7 @@ public class GameData : MonoBehaviour
         }
     }
 
-    // called by UI_Start.Start: the locks follow purchases and rating
+    // called by UI_Start.Start and by GameManager when the rating is done: the locks follow purchases and rating
     public void isShowEvalute()
     {
         if (AllLockCon.instance != null)

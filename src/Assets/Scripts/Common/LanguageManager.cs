@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 using LitJson;
 
@@ -41,11 +40,11 @@ public class LanguageManager
     public JsonData GetUILanguage()
     {
         string language = GetLanguageName();
-        Dictionary<string, string> texts = new Dictionary<string, string>();
+        JsonData texts = new JsonData();
         foreach (LocalizationData data in Localization.Instance.localizationDatas.Values)
         {
             texts[data.key] = data.data.ContainsKey(language) ? data.data[language] : data.key;
         }
-        return JsonMapper.ToObject(System.Text.Json.JsonSerializer.Serialize(texts));
+        return texts;
     }
 }

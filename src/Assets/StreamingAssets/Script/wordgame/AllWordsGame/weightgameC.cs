@@ -59,6 +59,7 @@ public class weightgameC : MonoBehaviour {
                     
                 } else {
                     AudioPlayer.Instance.PlaySound(GameData.instance.GetRandomWrongSound());
+                    gameBegin = false;
                     GenerateGame();
                 }
             }
