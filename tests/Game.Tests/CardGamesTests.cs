@@ -201,7 +201,8 @@ public class CardGamesTests
         OpenLevel("findsame", 1, "FindSame", "tap Canvas/btn_parent\ntap Canvas/GameSetting/eye/gametime/btn_1\ntap Canvas/GameSetting/btn_close");
         Play.Run("wait 1.5");
         List<Transform> items = Items(null);
-        Transform a = items[0];
+        // the pair tapped under the break page lies clear of its button, which covers the middle two of the lower row
+        Transform a = items.First(c => c.name != items[8].name && c.name != items[9].name);
         Transform b = items.First(c => c.name != a.name);
         Transform twin = items.Last(c => c.name == a.name);
         Tap(a);

@@ -141,4 +141,18 @@ public class DollMachineTests
         Assert.True(Play.Until("Dollmachine", 2));
         Play.Run("wait 0.5");
     }
+
+    [Fact]
+    public void ASavedToyWithoutItsPictureLeavesTheShelfWorking()
+    {
+        Play.Start();
+        PlayerPrefs.SetInt("isEvalute", 1);
+        PlayerPrefsX.SetStringArray("AllToys", new[] { "bear", "robot", "duck" });
+        PlayerPrefs.SetString("Toy2_Place", "Shelves");
+        PlayerPrefs.SetInt("Toy2_Index", 3);
+        EnterShelf();
+        Assert.DoesNotContain("error:", Play.Output);
+        Assert.True(Play.Shown(Slot0));
+        Assert.Equal("duck", Player.Find("Canvas/shelves/3/icon").GetComponent<UnityEngine.UI.Image>().sprite.name);
+    }
 }

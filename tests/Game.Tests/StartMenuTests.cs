@@ -163,6 +163,8 @@ public class StartMenuTests
         {
             Boot("fr-FR");
             Assert.Equal("Évaluez nous", Play.Text("Canvas/btn_evalute/txt_evalute"));
+            Boot("ar-EG");
+            Assert.Equal("قيمنا", Play.Text("Canvas/btn_evalute/txt_evalute"));
             Boot("nl-NL");
             Assert.Equal("Rate Us", Play.Text("Canvas/btn_evalute/txt_evalute"));
             Play.Run("tap Canvas/btn_parent");

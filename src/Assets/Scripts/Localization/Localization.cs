@@ -341,6 +341,10 @@ public class Localization
                 data.key = dataArr2["Key"].ToString();
             }
             data.data.Add("English", dataArr2["English"].ToString());
+            if (dataArr2.ContainsKey("Arabic"))
+            {
+                data.data.Add("Arabic", dataArr2["Arabic"].ToString());
+            }
             data.data.Add("ChineseSimplified", dataArr2["ChineseSimplified"].ToString());
             data.data.Add("ChineseTraditional", dataArr2["ChineseTraditional"].ToString());
             data.data.Add("French", dataArr2["French"].ToString());

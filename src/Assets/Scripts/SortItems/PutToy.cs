@@ -152,6 +152,9 @@ public class PutToy : MonoBehaviour {
                 }
 
                 Transform trans = itemsParent.Find(idx.ToString());
+                if (trans == null) {
+                    continue;
+                }
                 Image img = trans.Find("icon").GetComponent<Image>();
                 img.sprite = Resources.Load<Sprite>("Image/Dollmachine/" + allToys[i]);
                 img.SetNativeSize();

@@ -126,6 +126,10 @@ public class moreInfo : MonoBehaviour
                 string path = Application.persistentDataPath + savebgPath + "/" + texname + ".png";
                 File.WriteAllBytes(path, www.bytes);
                 bgTexNum++;
+                while (bgTexNum == totalTexNum && logoTexNum < totalTexNum)
+                {
+                    yield return null;
+                }
                 if (bgTexNum == logoTexNum && bgTexNum == totalTexNum)
                 {
                     Debug.Log("DownLoadFinfished------------");
