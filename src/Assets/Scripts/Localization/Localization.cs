@@ -282,23 +282,21 @@ public class Localization
     private List<string> language;
     private static Localization m_instance;
     private Dictionary<string, LocalizationData> _localizationDatas = null;
-    private static Dictionary<string, int> jk;
 
     public Localization()
     {
-        List<string> x = new List<string>();
-        x.Add("English");
-        x.Add("ChineseSimplified");
-        x.Add("ChineseTraditional");
-        x.Add("Korean");
-        x.Add("Arabic");
-        x.Add("French");
-        x.Add("German");
-        x.Add("Spanish");
-        x.Add("Russian");
-        x.Add("Italian");
-        x.Add("Japanese");
-        language = x;
+        language = new List<string>();
+        language.Add("English");
+        language.Add("ChineseSimplified");
+        language.Add("ChineseTraditional");
+        language.Add("Korean");
+        language.Add("Arabic");
+        language.Add("French");
+        language.Add("German");
+        language.Add("Spanish");
+        language.Add("Russian");
+        language.Add("Italian");
+        language.Add("Japanese");
     }
     public static Localization Instance
     {
@@ -328,34 +326,32 @@ public class Localization
 
     void InitLocalizationData(string localizationString)
     {
-        JsonData moon2 = JsonMapper.ToObject(localizationString);
-        for (int i = 0; i < moon2.Count; i++)
+        JsonData jsonData = JsonMapper.ToObject(localizationString);
+        for (int i = 0; i < jsonData.Count; i++)
         {
             LocalizationData data = new LocalizationData();
 
-            Dictionary<string, string> datas = new Dictionary<string, string>();
-
-            JsonData dataArr2 = moon2[i];
-            if (dataArr2.ContainsKey("Key"))
+            JsonData item = jsonData[i];
+            if (item.ContainsKey("Key"))
             {
-                data.key = dataArr2["Key"].ToString();
+                data.key = item["Key"].ToString();
             }
-            data.data.Add("English", dataArr2["English"].ToString());
-            if (dataArr2.ContainsKey("Arabic"))
+            data.data.Add("English", item["English"].ToString());
+            if (item.ContainsKey("Arabic"))
             {
-                data.data.Add("Arabic", dataArr2["Arabic"].ToString());
+                data.data.Add("Arabic", item["Arabic"].ToString());
             }
-            data.data.Add("ChineseSimplified", dataArr2["ChineseSimplified"].ToString());
-            data.data.Add("ChineseTraditional", dataArr2["ChineseTraditional"].ToString());
-            data.data.Add("French", dataArr2["French"].ToString());
-            data.data.Add("German", dataArr2["German"].ToString());
-            data.data.Add("Spanish", dataArr2["Spanish"].ToString());
-            data.data.Add("Russian", dataArr2["Russian"].ToString());
-            data.data.Add("Italian", dataArr2["Italian"].ToString());
-            data.data.Add("Japanese", dataArr2["Japanese"].ToString());
+            data.data.Add("ChineseSimplified", item["ChineseSimplified"].ToString());
+            data.data.Add("ChineseTraditional", item["ChineseTraditional"].ToString());
+            data.data.Add("French", item["French"].ToString());
+            data.data.Add("German", item["German"].ToString());
+            data.data.Add("Spanish", item["Spanish"].ToString());
+            data.data.Add("Russian", item["Russian"].ToString());
+            data.data.Add("Italian", item["Italian"].ToString());
+            data.data.Add("Japanese", item["Japanese"].ToString());
 
-            data.data.Add("Portuguese", dataArr2["Portuguese"].ToString());
-            data.data.Add("Korean", dataArr2["Korean"].ToString());
+            data.data.Add("Portuguese", item["Portuguese"].ToString());
+            data.data.Add("Korean", item["Korean"].ToString());
             if (_localizationDatas.ContainsKey(data.key))
             {
                 Debug.LogError("Already have key: " + data.key);
