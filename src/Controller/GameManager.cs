@@ -45,7 +45,7 @@ public class GameManager : MonoBehaviour
                 if (!GameObject.Find("Canvas/RelaxPage"))
                 {
                     relaxG = Resources.Load("UIPrefab/RelaxPage") as GameObject;
-                    relaxG = Instantiate(relaxG, Vector3.zero, Quaternion.identity) as GameObject;
+                    relaxG = Instantiate(relaxG, Vector3.zero, Quaternion.identity);
                     relaxG.name = "RelaxPage";
                     relaxG.transform.SetParent(GameObject.Find("Canvas").transform);
                     relaxG.GetComponent<RectTransform>().anchoredPosition3D = Vector3.zero;

@@ -165,7 +165,7 @@ public class traingameC : MonoBehaviour
         {
             go = Resources.Load("GamePrefab/wordgame/car" + i.ToString()) as GameObject;
             letters.Add(targetword[i].ToString());
-            go = Instantiate(go) as GameObject;
+            go = Instantiate(go);
             go.transform.Find("letter").GetComponent<Image>().sprite = Resources.Load<Sprite>(letterTexPath + targetword[i]);
             go.transform.SetParent(transform.Find("train/letters").transform);
             go.transform.GetComponent<RectTransform>().anchoredPosition3D = new Vector3(175 + (transform.Find("train/letters").childCount - 1) * 150, -105, 0);
@@ -181,7 +181,7 @@ public class traingameC : MonoBehaviour
         numPos = UnityEngine.Random.Range(1, letters.Count);
         for (int i = 0; i < wordLength; i++)
         {
-            go = Instantiate(go) as GameObject;
+            go = Instantiate(go);
             int posValue = UnityEngine.Random.Range(0, allPos.Count);
             int rotateValue = UnityEngine.Random.Range(-3, 4);
             go.transform.SetParent(transform.Find("bg_box").transform);
@@ -232,7 +232,7 @@ public class traingameC : MonoBehaviour
             Vector2 Pos = trans.GetComponent<RectTransform>().anchoredPosition;
             trans.GetComponent<RectTransform>().anchoredPosition = new Vector2(Pos.x + 50, Pos.y + 50);
             trans.GetComponent<RectTransform>().DOScale(1, 0.25f);
-            trans.GetComponent<RectTransform>().GetComponent<RectTransform>().DOAnchorPos(Pos, 0.25f);
+            trans.GetComponent<RectTransform>().DOAnchorPos(Pos, 0.25f);
             yield return new WaitForSeconds(0.1f);
         }
         gameisEnd = false;

@@ -58,7 +58,6 @@ public class FindSame : MonoBehaviour
         {
             Debug.Log("Game Over");
 
-            Vector3 pos = Camera.main.transform.position;
             levelupMask.gameObject.SetActive(true);
             UIManager.instance.ShowLevelUpInCanvas(GameObject.Find("PopupCanvas").transform);
             PlayEndGameAnimation(Vector3.zero);
@@ -67,8 +66,6 @@ public class FindSame : MonoBehaviour
         }
         animalSort = GameData.instance.levelDatas[levelIndex];
         GameData.instance.flipCardSortName = animalSort;
-
-        Vector3 pos1 = Camera.main.transform.position;
 
         levelupMask.gameObject.SetActive(true);
         UIManager.instance.ShowLevelUpInCanvas(GameObject.Find("PopupCanvas").transform);

@@ -76,8 +76,6 @@ public class FlipCard : MonoBehaviour
         animalSort = GameData.instance.levelDatas[levelIndex];
         GameData.instance.flipCardSortName = animalSort;
 
-        Vector3 pos = Camera.main.transform.position;
-
         levelupMask.gameObject.SetActive(true);
         UIManager.instance.ShowLevelUpInCanvas(GameObject.Find("PopupCanvas").transform);
         PlayEndGameAnimation(Vector3.zero);

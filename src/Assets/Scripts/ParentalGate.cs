@@ -85,7 +85,7 @@ public class ParentalGate : MonoBehaviour {
             AudioPlayer.Instance.PlayUIButtonSound();
             int dateInt;
             int.TryParse(date.ToString(), out dateInt);
-            int currentYear = int.Parse(DateTime.Now.Year.ToString());
+            int currentYear = DateTime.Now.Year;
             if (currentYear - dateInt >= 16 && currentYear - dateInt <= 100) {
                 if (onParentAgree != null) {
                     onParentAgree();
@@ -118,7 +118,6 @@ public class ParentalGate : MonoBehaviour {
     }
 
     public void RefreshText() {
-        GameObject game = GameObject.Find("Game");
         date.Remove(0, date.Length);
         transform.Find("number/txt_date").GetComponent<Text>().text = date.ToString();
         transform.Find("number/txt_msg1").GetComponent<Text>().text = LanguageManager.instance.GetTargetStr("Are you a grown-up?");

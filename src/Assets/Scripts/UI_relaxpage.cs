@@ -5,7 +5,6 @@ using LitJson;
 public class UI_relaxpage : MonoBehaviour {
 
     JsonData UIjsondata;
-    static UnityEngine.Events.UnityAction jh;
 
     void Start() {
 

@@ -202,7 +202,6 @@ public class Identify : MonoBehaviour
 
     private void HideIcons()
     {
-        Transform card = this.transform.Find("FoodFlipCardFrame");
         foreach (Transform t_card in this.cards)
         {
             SpriteRenderer spriteRenderer = t_card.Find("icon").GetComponent<SpriteRenderer>();

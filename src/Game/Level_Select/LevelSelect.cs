@@ -21,7 +21,6 @@ public class LevelSelect : MonoBehaviour
         GameData.instance.preScene = SceneManager.GetActiveScene().name;
         ShowUI();
         RectTransform rect = scrollView.Find("Container/Grid").GetComponent<RectTransform>();
-        Vector2 anchoredPosition = rect.anchoredPosition;
         rect.anchoredPosition = GameData.instance.levelSelectPos;
     }
 
@@ -44,10 +43,6 @@ public class LevelSelect : MonoBehaviour
 
     void ShowUI()
     {
-        Vector2 screenSize = UIManager.instance.GetScreenSize();
-        Vector2 end = new Vector2(0.2f, -0.2f);
-        float duration = 0.4f;
-        float scale = this.transform.localScale.x;
         List<string> levelNames = GameData.instance.levelDatas;
         for (int i = 0; i < levelNames.Count; ++i)
         {

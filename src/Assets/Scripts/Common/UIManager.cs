@@ -23,11 +23,6 @@ public class UIManager : MonoBehaviour
     private Transform goldPage;
     private GameObject screenMask;
 
-    public Vector2 GetScreenSize()
-    {
-        return new Vector2(Screen.width, Screen.height);
-    }
-
     public void ShowGoldPage(Transform parent)
     {
         if (goldPage == null)

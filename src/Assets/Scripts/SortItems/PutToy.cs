@@ -29,8 +29,7 @@ public class PutToy : MonoBehaviour {
         allToys = PlayerPrefsX.GetStringArray("AllToys");
 
         scrollRect = transform.Find("ItemView/box1/ScrollRect");
-        RectTransform v = scrollRect.GetComponent<ScrollRect>().content;
-        itemsParent = v;
+        itemsParent = scrollRect.GetComponent<ScrollRect>().content;
         scrollItem = scrollRect.Find("ItemPrefab");
         scrollItem.gameObject.SetActive(false);
 

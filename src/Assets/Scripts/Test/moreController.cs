@@ -102,7 +102,7 @@ public class moreController : MonoBehaviour
         for (int i = 0; i < jsonData.Count; i++)
         {
             GameObject obj = Resources.Load(PrefabPath) as GameObject;
-            obj = Instantiate(obj) as GameObject;
+            obj = Instantiate(obj);
             obj.transform.SetParent(currentContent);
             obj.GetComponent<RectTransform>().localScale = new Vector3(1, 1, 1);
 

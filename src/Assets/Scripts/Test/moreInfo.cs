@@ -60,7 +60,6 @@ public class moreInfo : MonoBehaviour
         if (www.isDone)
         {
             byte[] responseBytes = www.bytes;
-            int bytesLength = responseBytes.Length;
             jsonStr = Encoding.UTF8.GetString(responseBytes);
             Debug.Log(jsonStr);
             if (www.error != null && www.error.Length > 0)
