@@ -98,8 +98,8 @@ public class FindSame : MonoBehaviour
         Sprite[] sprites = Resources.LoadAll<Sprite>("Image/FlipCard/" + animalSort);
         List<Sprite> sprites1 = new List<Sprite>(sprites);
         sprites1 = MathUtil.RandomSort(sprites1);
-        FindSameBase limit = panel.GetComponent<FindSameBase>();
-        limit.ShowIcons(sprites1.GetRange(0, limit.maxIconNumber / 2));
+        FindSameBase findSameBase = panel.GetComponent<FindSameBase>();
+        findSameBase.ShowIcons(sprites1.GetRange(0, findSameBase.maxIconNumber / 2));
 
     }
 

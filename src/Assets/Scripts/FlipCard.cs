@@ -107,8 +107,8 @@ public class FlipCard : MonoBehaviour
         Sprite[] sprites = Resources.LoadAll<Sprite>("Image/FlipCard/"+ animalSort);
         List<Sprite> sprites1 = new List<Sprite>(sprites);
         sprites1 = MathUtil.RandomSort(sprites1);
-        FoodFlipCard limit = panel.GetComponent<FoodFlipCard>();
-        limit.ShowIcons(sprites1.GetRange(0, limit.maxIconNumber / 2));
+        FoodFlipCard foodFlipCard = panel.GetComponent<FoodFlipCard>();
+        foodFlipCard.ShowIcons(sprites1.GetRange(0, foodFlipCard.maxIconNumber / 2));
 
     }
 

@@ -37,8 +37,8 @@ public class SizeGameMan : MonoBehaviour {
                         //正确图片位置修改
                         mainTrans.Find("correctTex").transform.position= hit.collider.transform.position;
                         //图片bug 修改深度
-                        Vector2 go = mainTrans.Find("correctTex").GetComponent<RectTransform>().anchoredPosition;
-                        mainTrans.Find("correctTex").GetComponent<RectTransform>().anchoredPosition3D = new Vector3(go.x, go.y, 0);
+                        Vector2 anchoredPos = mainTrans.Find("correctTex").GetComponent<RectTransform>().anchoredPosition;
+                        mainTrans.Find("correctTex").GetComponent<RectTransform>().anchoredPosition3D = new Vector3(anchoredPos.x, anchoredPos.y, 0);
                         //粒子效果播放
                         Vector3 hitpos= Camera.main.ScreenToWorldPoint(Input.mousePosition);
                         UIManager.instance.ShowParticle3D(null, new Vector3(hitpos.x, hitpos.y, 0), "Particle/Prefab/boomstar");
