@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// Locks, shop, parental gate, reward ad and rate us on the Start menu (issue 8), played through the player.
+// Locks, shop, parental gate, reward ad and rate us on the Start menu, played through the player.
 public class LockShopTests
 {
     const string Green = "Canvas/Rect/Content/car3/wordgame";

@@ -7,7 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// More games (issue 9): the list and its pictures come from the server replacement through http_proxy, are kept with
+// More games: the list and its pictures come from the server replacement through http_proxy, are kept with
 // their version and show on the next start; without the server the shipped list shows.
 public class MoreGamesTests
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The puzzle, number, amount, weight, size, height and tail games (issue 5), each opened from the Start menu.
+// The puzzle, number, amount, weight, size, height and tail games, each opened from the Start menu.
 public class SmallGamesTests
 {
     static void Open(string car, string game)

@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-// Boot, the Start menu, gold, parent settings, eye protection and localization (issue 3), played through the player.
+// Boot, the Start menu, gold, parent settings, eye protection and localization, played through the player.
 public class StartMenuTests
 {
     static void Boot(string culture = "en-US")

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The word train (issue 6), behind the green-car lock: letters dragged onto the cars that want them spell the word.
+// The word train, behind the green-car lock: letters dragged onto the cars that want them spell the word.
 public class WordTrainTests
 {
     const string Game = "Canvas/game/maingame/";
