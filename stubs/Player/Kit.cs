@@ -9,7 +9,7 @@ public static class Kit
         GameObject g = new GameObject(name, typeof(RectTransform));
         g.AddComponent<Canvas>();
         RectTransform r = (RectTransform)g.transform;
-        r.sizeDelta = new Vector2(1920, 1080);
+        r.sizeDelta = new Vector2(Screen.width, Screen.height);
         r.localScale = new Vector3(0.01f, 0.01f, 0.01f);
         return r;
     }
